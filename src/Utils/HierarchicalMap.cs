@@ -695,7 +695,7 @@ namespace RentaRel.Utils
 				// Keys are written as they are; only values are escaped.
 				sb.Append((" " 
 								+ (atts[i].Key + ("=\"" 
-								+ ((atts[i].Value == null ? "" : FormatUtils.FormatStringForXML(atts[i].Value)) + "\"")))));
+								+ ((atts[i].Value == null ? "" : FormatUtils.FormatStringForXMLAttribute(atts[i].Value.ToString(), false)) + "\"")))));
 			}
 			object value = map.GetValue();
 			// byte[] and DateTime values add a marker attribute. Read back, the value is plain
