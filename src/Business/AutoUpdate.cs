@@ -33,7 +33,7 @@ namespace RentaRel.Business
                     return false;
 
                 _serverConfigData = HierarchicalMap.CreateFromXml(code, typeof(ServerConfigData)) as ServerConfigData;
-                if (_clientConfigData.Version.CompareTo(_serverConfigData.Version) < 0)
+                if (new Version(_clientConfigData.Version).CompareTo(new Version(_serverConfigData.Version)) < 0)
                     return true;
 
                 return false;
