@@ -10,14 +10,8 @@ using RentaRel.Business;
 namespace RentaRel.Tests
 {
     [TestFixture]
-    public class AutoUpdateTests
+    public class AutoUpdateTests : ConfigTests
     {
-        [TearDown]
-        public void RemoveConfig()
-        {
-            File.Delete(Program.ConfigPath);
-        }
-
         /// <summary>
         /// CheckUpdate of a client at clientVersion against a server on 127.0.0.1 that answers
         /// serverBody once, or against a free port where nothing listens when serverBody is null.

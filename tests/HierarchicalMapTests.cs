@@ -9,14 +9,8 @@ using RentaRel.Utils;
 namespace RentaRel.Tests
 {
     [TestFixture]
-    public class HierarchicalMapTests
+    public class HierarchicalMapTests : ConfigTests
     {
-        [TearDown]
-        public void RemoveConfig()
-        {
-            File.Delete(Program.ConfigPath);
-        }
-
         [Test]
         public void ClientConfigDataReadsTheFileBesideTheProgram()
         {

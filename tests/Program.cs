@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using NUnit.Framework;
 using RentaRel.Utils;
 
 namespace RentaRel.Tests
@@ -44,6 +45,18 @@ namespace RentaRel.Tests
         public static void Raise(Control control, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+    }
+
+    /// <summary>
+    /// Tests that write ClientConfigData.xml beside this program; it is removed after each.
+    /// </summary>
+    public abstract class ConfigTests
+    {
+        [TearDown]
+        public void RemoveConfig()
+        {
+            File.Delete(Program.ConfigPath);
         }
     }
 }

@@ -10,14 +10,8 @@ using RentaRel.Utils;
 namespace RentaRel.Tests
 {
     [TestFixture]
-    public class ProgramTests
+    public class ProgramTests : ConfigTests
     {
-        [TearDown]
-        public void RemoveConfig()
-        {
-            File.Delete(Program.ConfigPath);
-        }
-
         [Test]
         public void MainFormOpensTheHomePageWithTheConfiguredSource()
         {

@@ -103,7 +103,11 @@ namespace RentaRel.CustomControl
             newCustomTabPage.MyTab.Selected = true;
             newCustomTabPage.WebBrowser.Visible = true;
             _oldCustomTabPage = newCustomTabPage;
-
+            if (CustomTabPageChangedHandler != null) {
+                CustomTabPageEventArgs args = new CustomTabPageEventArgs();
+                args.CustomTabPage = newCustomTabPage;
+                CustomTabPageChangedHandler(this, args);
+            }
         }
 
         public void Remove(CustomTabPage customTabPage) {

@@ -21,6 +21,7 @@ namespace RentaRel.CustomControl
             Size = new Size(130, 33);
             BackColor = Color.Transparent;
 
+            lbl_Title.Name = "lbl_Title";
             lbl_Title.Dock = DockStyle.Fill;
             lbl_Title.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             lbl_Title.TextAlign = ContentAlignment.MiddleLeft;
@@ -32,6 +33,7 @@ namespace RentaRel.CustomControl
             bImgs.Add(Properties.Resources.关闭3);
             btn_Close.MyImageList = bImgs;
             btn_Close.BackgroundImage = Properties.Resources.关闭1;
+            btn_Close.Name = "btn_Close";
             btn_Close.Dock = DockStyle.Right;
             btn_Close.Width = 30;
 
