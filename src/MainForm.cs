@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using RentaRel.Business;
-using RentaRel.CustomControl;
 using RentaRel.UI;
 using RentaRel.Utils;
 
