@@ -32,7 +32,7 @@ namespace RentaRel.CustomControl
             bImgs.Add(Properties.Resources.关闭2);
             bImgs.Add(Properties.Resources.关闭3);
             btn_Close.MyImageList = bImgs;
-            btn_Close.BackgroundImage = Properties.Resources.关闭1;
+            btn_Close.BackgroundImage = bImgs[0];
             btn_Close.Name = "btn_Close";
             btn_Close.Dock = DockStyle.Right;
             btn_Close.Width = 30;
