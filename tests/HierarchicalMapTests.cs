@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using NUnit.Framework;
 using RentaRel.Business;
 using RentaRel.Utils;
@@ -93,6 +95,15 @@ namespace RentaRel.Tests
                 Assert.AreEqual("DateTime", back.GetNode("when").GetAttributeAsString("dataType"));
                 Assert.AreEqual(when, DateTime.Parse(back.GetNode("when").GetValueAsString()));
                 Assert.AreEqual("one\r\ntwo", back.GetNode("lines").GetValueAsString());
+
+                // Read back, the markers are ordinary attributes; setting the values again and
+                // saving writes each marker once.
+                back.GetNode("bin").SetValue(new byte[] { 3 });
+                back.GetNode("when").SetValue(when);
+                back.SaveToFile(file);
+                back = HierarchicalMap.CreateHierarchicalMap(file);
+                Assert.AreEqual(new byte[] { 3 }, back.GetNode("bin").FromBase64String());
+                Assert.AreEqual("DateTime", back.GetNode("when").GetAttributeAsString("dataType"));
             }
             finally
             {
@@ -114,6 +125,8 @@ namespace RentaRel.Tests
             StreamingContext context = new StreamingContext(StreamingContextStates.All);
             BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             typeof(HierarchicalMap).GetMethod("Serialize", flags).Invoke(root, new object[] { info, context });
+            // A formatter takes the attribute list that Serialize writes.
+            new BinaryFormatter().Serialize(new MemoryStream(), info.GetValue(typeof(HierarchicalMap).FullName + "_attributes", typeof(ArrayList)));
             HierarchicalMap back = (HierarchicalMap)typeof(HierarchicalMap).GetConstructor(flags, null,
                 new Type[] { typeof(SerializationInfo), typeof(StreamingContext) }, null).Invoke(new object[] { info, context });
             Assert.AreEqual("root", back.Name);

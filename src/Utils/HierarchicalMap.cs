@@ -692,6 +692,13 @@ namespace RentaRel.Utils
 			Attribute[] atts = map.GetAttributes();
 			for (int i = 0; (i < atts.Length); i = (i + 1))
 			{
+				// A stored marker attribute, as read back from a saved file, gives way to the marker
+				// written below, so it is not written twice.
+				if ((((atts[i].Key == "encoding") && (map.GetValue() is byte[])) 
+							|| ((atts[i].Key == "dataType") && (map.GetValue() is DateTime))))
+				{
+					continue;
+				}
 				// Keys are written as they are; only values are escaped.
 				sb.Append((" " 
 								+ (atts[i].Key + ("=\"" 
@@ -749,6 +756,7 @@ namespace RentaRel.Utils
 	/// <summary>
 	/// Key/value pair. The typed views convert Value on every read; nothing is cached.
 	/// </summary>
+	[Serializable]
 	public class Attribute
 	{
 		
