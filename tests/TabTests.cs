@@ -41,7 +41,7 @@ namespace RentaRel.Tests
             Assert.IsTrue(page.WebBrowser.Visible);
             Assert.IsFalse(_home.WebBrowser.Visible);
 
-            _tabs.Add(_home.Url, true);
+            Assert.AreSame(_home, _tabs.Add(_home.Url, true));
             Assert.AreEqual(2, _tabs.CustomTabPageList.Count);
             Assert.IsTrue(_home.MyTab.Selected);
             Assert.IsFalse(page.MyTab.Selected);

@@ -65,8 +65,9 @@ namespace RentaRel.CustomControl
             if (customTabPage.Single) {
                 foreach (CustomTabPage current in _customTabPageList) {
                     if (current.Single && customTabPage.Url.Equals(current.Url)) {
+                        customTabPage.WebBrowser.Dispose();
                         CustomTabPageChanged(current);
-                        return customTabPage;
+                        return current;
                     }
                 }
             }
