@@ -64,7 +64,7 @@ namespace RentaRel
                 if (process.Id != current.Id)
                 {
                     //确保进程从EXE文件运行
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         //返回已经存在的进程
                         return process;
