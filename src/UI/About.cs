@@ -20,10 +20,10 @@ namespace RentaRel.UI
 
         private void Initialize()
         {
-            AutoUpdate login = new AutoUpdate();
+            AutoUpdate autoUpdate = new AutoUpdate();
             // The designer sets this label to the word "version", which is replaced here with the
             // configured client version.
-            lbl_Version.Text = lbl_Version.Text.Replace("version", login.ClientConfigData.Version);
+            lbl_Version.Text = lbl_Version.Text.Replace("version", autoUpdate.ClientConfigData.Version);
 
             MyImageList bImgs = new MyImageList();
             bImgs.Add(Properties.Resources.关闭1);
@@ -36,8 +36,8 @@ namespace RentaRel.UI
         {
             btn_Close.Click += new EventHandler(btn_Close_Click);
 
-            pnl_Top.MouseDown += new MouseEventHandler(Tiltl_MouseDown);
-            lbl_Title.MouseDown += new MouseEventHandler(Tiltl_MouseDown);
+            pnl_Top.MouseDown += new MouseEventHandler(Title_MouseDown);
+            lbl_Title.MouseDown += new MouseEventHandler(Title_MouseDown);
 
             lkl_URL.Click += new EventHandler(lkl_URL_Click);
         }
@@ -51,7 +51,7 @@ namespace RentaRel.UI
         /// The form has no border, so this is how it is dragged by the top panel and title label.
         /// Any mouse button starts it.
         /// </summary>
-        void Tiltl_MouseDown(object sender, MouseEventArgs e)
+        void Title_MouseDown(object sender, MouseEventArgs e)
         {
             Dll.ReleaseCapture();
             Dll.SendMessage(Handle, 274, 61458, 0);
