@@ -36,7 +36,7 @@ namespace RentaRel
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        public static void Main(string[] agr)
+        public static void Main(string[] args)
         {
             MainForm.RunExceptionListener();
             Process instance = RunningInstance();
