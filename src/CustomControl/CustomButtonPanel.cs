@@ -71,11 +71,9 @@ namespace RentaRel.CustomControl
 
         protected override void OnMouseDown(MouseEventArgs mevent) {
             base.OnMouseDown(mevent);
-            bool flag = _useLeftClickMenu;
-            if (!flag)
+            if (!_useLeftClickMenu)
                 return;
-            flag = (string)mevent.Button.ToString() != "Right";
-            if (!flag) {
+            if (mevent.Button.ToString() == "Right") {
             }
         }
     }
