@@ -22,16 +22,16 @@ namespace RentaRel.CustomControl
 		}
 
         private void InitializeListener() {
-            pnl_Blank.MouseDown += new MouseEventHandler(MouseDown);
-            pnl_Tab.MouseDown += new MouseEventHandler(MouseDown);
+            pnl_Blank.MouseDown += new MouseEventHandler(Blank_MouseDown);
+            pnl_Tab.MouseDown += new MouseEventHandler(Blank_MouseDown);
         }
 
-        private void MouseDown(object sender, MouseEventArgs e) {
+        private void Blank_MouseDown(object sender, MouseEventArgs e) {
             if (BlankMouseDown != null)
                 BlankMouseDown(this, e);
         }
 
-        List<ExtendedWebBrowser> webBrowerList = new List<ExtendedWebBrowser>();
+        List<ExtendedWebBrowser> webBrowserList = new List<ExtendedWebBrowser>();
         List<Panel> panelList = new List<Panel>();
 
         List<CustomTabPage> _customTabPageList = new List<CustomTabPage>();
@@ -56,7 +56,7 @@ namespace RentaRel.CustomControl
         public CustomTabPage Add(string url,bool single) {
             CustomTabPage ctp = new CustomTabPage(this, url);
             ctp.Single = single;
-            if (_customTabPageList.Count == 0) _oldCustomTabPage = ctp;
+            if (_customTabPageList.Count == 0) _currentCustomTabPage = ctp;
             return Add(ctp);
         }
 
@@ -83,27 +83,23 @@ namespace RentaRel.CustomControl
 
         private void ChangeTabNarrow() {
             int count = _customTabPageList.Count;
-            bool flag = count > 5 && !_tabNarrowFlag;
-            if (flag) {
+            if (count > 5 && !_tabNarrowFlag) {
                 foreach (CustomTabPage current in _customTabPageList) {
                 }
-            } else {
-                flag = count <= 5 && _tabNarrowFlag;
-                if (flag) {
-                }
+            } else if (count <= 5 && _tabNarrowFlag) {
             }
 
         }
 
-        private CustomTabPage _oldCustomTabPage;
+        private CustomTabPage _currentCustomTabPage;
         public void CustomTabPageChanged(CustomTabPage newCustomTabPage) {
-            if (_oldCustomTabPage == newCustomTabPage) return;
-            _oldCustomTabPage.WebBrowser.Visible = false;
-            _oldCustomTabPage.MyTab.BackgroundImage = null;
-            _oldCustomTabPage.MyTab.Selected = false;
+            if (_currentCustomTabPage == newCustomTabPage) return;
+            _currentCustomTabPage.WebBrowser.Visible = false;
+            _currentCustomTabPage.MyTab.BackgroundImage = null;
+            _currentCustomTabPage.MyTab.Selected = false;
             newCustomTabPage.MyTab.Selected = true;
             newCustomTabPage.WebBrowser.Visible = true;
-            _oldCustomTabPage = newCustomTabPage;
+            _currentCustomTabPage = newCustomTabPage;
             if (CustomTabPageChangedHandler != null) {
                 CustomTabPageEventArgs args = new CustomTabPageEventArgs();
                 args.CustomTabPage = newCustomTabPage;
@@ -124,15 +120,15 @@ namespace RentaRel.CustomControl
         }
 
         public void Previous() {
-            _oldCustomTabPage.WebBrowser.GoBack();
+            _currentCustomTabPage.WebBrowser.GoBack();
         }
 
         public void Refresh() {
-            _oldCustomTabPage.WebBrowser.Refresh();
+            _currentCustomTabPage.WebBrowser.Refresh();
         }
 
         public void Forward() {
-            _oldCustomTabPage.WebBrowser.GoForward();
+            _currentCustomTabPage.WebBrowser.GoForward();
         }
     }
 
