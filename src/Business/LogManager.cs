@@ -9,21 +9,19 @@ namespace RentaRel.Business
        public static void WriteLog(string Message)
        {
            
-            string filePath =  DateTime.Now.ToString("yyyyMMdd") + ".LOG";
+            string fileName = DateTime.Now.ToString("yyyyMMdd") + ".LOG";
 
             if (!Directory.Exists(fileLogPath))
             {
                 Directory.CreateDirectory(fileLogPath);
             }
 
-            FileInfo fileInfo = new FileInfo(fileLogPath + filePath);
-            FileStream fileStream = new FileStream(fileLogPath + filePath, FileMode.Append);
+            FileStream fileStream = new FileStream(fileLogPath + fileName, FileMode.Append);
             StreamWriter streamWriter = new StreamWriter(fileStream);
 
             try
             {
-                DateTime oNow = DateTime.Now;
-                streamWriter.WriteLine("时间:" + oNow.ToString());
+                streamWriter.WriteLine("时间:" + DateTime.Now.ToString());
                 streamWriter.WriteLine(Message);
                 streamWriter.WriteLine();
                 streamWriter.Flush();
