@@ -2,16 +2,11 @@ namespace RentaRel.Utils
 {
     using System;
     using System.Collections;
-    using RentaRel.Properties;
-    using RentaRel.Business;
     using System.Runtime.Serialization;
-    using RentaRel.CustomControl;
-    using RentaRel.UI;
     using System.Windows.Forms;
     using System.IO;
     using System.Text;
     using System.Xml;
-    using Microsoft.Win32;
    
     
     
@@ -302,7 +297,7 @@ namespace RentaRel.Utils
 			// The type needs a public parameterless constructor and must derive from
 			// HierarchicalMap, or this throws.
 			HierarchicalMap map = ((HierarchicalMap)(Activator.CreateInstance(type)));
-			HierarchicalMap.GetAttribute(map, node);
+			HierarchicalMap.ReadXmlNode(map, node);
 			HierarchicalMap.CreateHierarchicalMap(map, node);
 			return map;
 		}
@@ -336,7 +331,7 @@ namespace RentaRel.Utils
 			
 			XmlNode xmlRoot = doc.DocumentElement;
 			HierarchicalMap map = ((HierarchicalMap)(Activator.CreateInstance(type, args)));
-			HierarchicalMap.GetAttribute(map, xmlRoot);
+			HierarchicalMap.ReadXmlNode(map, xmlRoot);
 			HierarchicalMap.CreateHierarchicalMap(map, xmlRoot);
 			return map;
 		}
@@ -352,25 +347,25 @@ namespace RentaRel.Utils
 			{
 				XmlNode cNode = xmlGroup.ChildNodes[i];
 				// Only elements become child nodes. Text before the first child element feeds the
-				// value in GetAttribute instead.
+				// value in ReadXmlNode instead.
 				if ((cNode.NodeType != XmlNodeType.Element))
 				{
 					continue;
 				}
 				// NewNode is virtual, so the parent decides each child's type from the XML node.
 				HierarchicalMap cMap = map.NewNode(cNode);
-				HierarchicalMap.GetAttribute(cMap, cNode);
+				HierarchicalMap.ReadXmlNode(cMap, cNode);
 				map.Nodes.Add(cMap);
 				HierarchicalMap.CreateHierarchicalMap(cMap, cNode);
 			}
 		}
 		
 		/// <summary>
-		///Create current hierarchical map from  an xml node,include its childnodes and attributes.
+		///Read the name, value and attributes of current hierarchical map from an xml node.
 		/// </summary>
 		/// <param name="group">The new hierarchicalmap.</param>
 		/// <param name="xmlNode">The xml node.</param>
-		private static void GetAttribute(HierarchicalMap group, XmlNode xmlNode)
+		private static void ReadXmlNode(HierarchicalMap group, XmlNode xmlNode)
 		{
 			group.Name = xmlNode.Name;
 			// The value comes only from a first child that is not an element. For example "<a>  hi
@@ -403,7 +398,7 @@ namespace RentaRel.Utils
 		/// </summary>
 		private static string TrimBranchValue(string value)
 		{
-			int n = (value.Length - 1);
+			int n;
 			for (n = (value.Length - 1); (n >= 0); n = (n - 1))
 			{
 				if (((value[n] == ' ') 
@@ -460,19 +455,19 @@ namespace RentaRel.Utils
 			// The path is split on "/". Each middle segment follows only the first child with that
 			// name, and only the last segment returns every match. For "a/b/c" that is the first
 			// "a", its first "b", then all of that "b"'s "c" children.
-			int dotPos = path.IndexOf("/");
-			if ((dotPos < 0))
+			int slashPos = path.IndexOf("/");
+			if ((slashPos < 0))
 			{
 				return this.GetNodeList(path);
 			}
-			string topChildName = path.Substring(0, dotPos);
+			string topChildName = path.Substring(0, slashPos);
 			HierarchicalMap childMap = this.GetNode(topChildName);
 			// A missing middle segment gives an empty array, not null.
 			if ((childMap == null))
 			{
 				return new HierarchicalMap[0];
 			}
-			string subName = path.Substring((dotPos + 1));
+			string subName = path.Substring((slashPos + 1));
 			return childMap.SelectNodes(subName);
 		}
 		
@@ -483,14 +478,13 @@ namespace RentaRel.Utils
 		/// <returns></returns>
 		public HierarchicalMap GetNode(string name)
 		{
-			HierarchicalMap current = this;
 			// First child with this name, or null.
-			for (int i = 0; (i < current.Nodes.Count); i = (i + 1))
+			for (int i = 0; (i < this.Nodes.Count); i = (i + 1))
 			{
-				HierarchicalMap children = this.GetNode(i);
-				if ((children.Name == name))
+				HierarchicalMap child = this.GetNode(i);
+				if ((child.Name == name))
 				{
-					return children;
+					return child;
 				}
 			}
 			return null;
@@ -503,19 +497,18 @@ namespace RentaRel.Utils
 		/// <returns></returns>
 		public HierarchicalMap GetNode(int index)
 		{
-			HierarchicalMap current = this;
 			// An out-of-range index returns null instead of throwing. The cast throws if a child
 			// is not a HierarchicalMap.
 			if (((index < 0) 
-						|| (index >= current.Nodes.Count)))
+						|| (index >= this.Nodes.Count)))
 			{
 				return null;
 			}
-			for (int i = 0; (i < current.Nodes.Count); i = (i + 1))
+			for (int i = 0; (i < this.Nodes.Count); i = (i + 1))
 			{
 				if ((index == i))
 				{
-					return ((HierarchicalMap)(current.Nodes[i]));
+					return ((HierarchicalMap)(this.Nodes[i]));
 				}
 			}
 			return null;
@@ -722,7 +715,7 @@ namespace RentaRel.Utils
 				}
 			}
 			// The text value comes right after the start tag, before any children, which is where
-			// GetAttribute looks for it on reading.
+			// ReadXmlNode looks for it on reading.
 			sb.Append((">" + (value == null ? "" : (FormatUtils.FormatStringForXML(value)))));
 			// Each child goes on its own line, indented two more spaces, and the closing tag gets
 			// its own line only when there are children. A node "a" with value "x" and one empty
